@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Shooting : MonoBehaviour
+{
+    public float timeBetweenFiring;
+}
