@@ -32,7 +32,7 @@ public class Scene
         var spawn = zone.AddComponent<SpawnBossScript>();
         spawn.boss = boss = Hidden();
         Serialize(spawn, "popUp", bossPopUp = Hidden());
-        zone.AddComponent<Enemy>();
+        boss.AddComponent<Enemy>();
         new GameObject().AddComponent<Stop>();
         Send("Start");
     }
@@ -59,7 +59,7 @@ public class Scene
         if (line == "enter") station.SendMessage("OnTriggerEnter2D", collider);
         if (line == "exit") station.SendMessage("OnTriggerExit2D", collider);
         if (line == "boss") zone.SendMessage("OnTriggerEnter2D", collider);
-        if (line == "dead") zone.GetComponent<Enemy>().dead = true;
+        if (line == "dead") boss.GetComponent<Enemy>().dead = true;
         if (menu.activeSelf) station.SendMessage(line); // a click on a menu button
         Send("Update");
         return $"nuts {player.GetComponent<PlayerInventory>().numberOfNuts} counter {counter.text}" +

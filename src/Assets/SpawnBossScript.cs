@@ -20,7 +20,7 @@ public class SpawnBossScript : MonoBehaviour
             boss.SetActive(true);
             spawned = true;
         }
-        if(this.GetComponent<Enemy>().dead == true){
+        if(boss.GetComponent<Enemy>().dead == true){
             popUp.SetActive(false);
         }
     }
